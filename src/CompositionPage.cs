@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace AirTime {
 	/// <summary>

@@ -46,7 +46,7 @@ namespace AirTime
                 s = "外部機器制御用ポートが使用できません\n"
                     + "使用するデバイスが接続されているか確認して下さい。\n"
                     + ex.Message;
-                MaplesoftLibrary.ApplicationMessage.ShowErrorMessage(s);
+                VallanexLibrary.ApplicationMessage.ShowErrorMessage(s);
 
                 // On failure the field is cleared, so later calls to SwitchSpeakerPower and Close
                 // become no-ops instead of touching a half-built port.

@@ -245,7 +245,7 @@ namespace AirTime
 			if (!SaveEditPanelData(true)) return;
 			currentIndex = -1;
 			int index = listView.SelectedIndices[0];
-			if (MaplesoftLibrary.ApplicationMessage.ConfirmExecution(string.Format("「{0}」を削除します。いいですか？", listView.Items[index].Text), MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+			if (VallanexLibrary.ApplicationMessage.ConfirmExecution(string.Format("「{0}」を削除します。いいですか？", listView.Items[index].Text), MessageBoxButtons.YesNo) != DialogResult.Yes) return;
 			listView.Items.RemoveAt(index);
 			// A row still exists at index because delete is enabled only above the trailing blank
 			// row.
@@ -419,7 +419,7 @@ namespace AirTime
 					{
 						if (confirm)
 						{
-							DialogResult result = MaplesoftLibrary.ApplicationMessage.ConfirmExecution("変更を保存しますか？", MessageBoxButtons.YesNoCancel);
+							DialogResult result = VallanexLibrary.ApplicationMessage.ConfirmExecution("変更を保存しますか？", MessageBoxButtons.YesNoCancel);
 							if (result == DialogResult.No) return true;
 							if (result != DialogResult.Yes) return false;
 						}

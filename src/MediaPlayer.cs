@@ -9,6 +9,12 @@ namespace AirTime
         private WindowsMediaPlayer mediaPlayer; //Dllを参照する
         public EventHandler Stoped;
 
+        public MediaPlayer()
+        {
+            mediaPlayer = new WindowsMediaPlayer();
+            mediaPlayer.PlayStateChange += mediaPlayer_PlayStateChange;
+        }
+
         public bool Playing
         {
             get { return mediaPlayer.playState == WMPPlayState.wmppsPlaying; }

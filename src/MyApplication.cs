@@ -479,33 +479,35 @@ namespace AirTime
             TimeSpan span;
             switch (applyDate.Method)
             {
-                case ApplyDate.All:
+                case 0:
                     //毎日
                     return true;
-                case ApplyDate.Week:
+                case 1:
                     //週指定
                     return ((int)date.DayOfWeek == applyDate.DayWeek);
                 // Week is zero-based, computed as (Day-1)/7. For example, day 15 gives 2, the
-                // third such weekday of the month.
-                case ApplyDate.Month:
+                // third such weekday of the month. Week 5 is the last such weekday: the same
+                // weekday a week later falls in the next month.
+                case 2:
                     //月指定
-                    return (applyDate.Week == (date.Day - 1) / 7 && (int)date.DayOfWeek == applyDate.DayWeek);
-                case ApplyDate.Day:
+                    return ((applyDate.Week == 5 ? date.AddDays(7).Month != date.Month :
+                        applyDate.Week == (date.Day - 1) / 7) && (int)date.DayOfWeek == applyDate.DayWeek);
+                case 3:
                     //日指定
                     return (applyDate.Day == date.Day);
-                case ApplyDate.Year:
+                case 4:
                     //年指定
                     return (applyDate.Month == date.Month && applyDate.Day == date.Day);
-                case ApplyDate.WholeDate:
+                case 5:
                     //単独指定
                     return (applyDate.Date == date);
                 // Counts days from the (possibly year-shifted) begin date. With no begin date it
                 // counts from NullDate.
-                case ApplyDate.Interval:
+                case 6:
                     //間隔指定
                     span = date - beginDate;
                     return (span.Days % applyDate.Interval == 0);
-                case ApplyDate.Holiday:
+                case 7:
                     //国民の祝日
                     return (IsHoliday(date));
                 default:

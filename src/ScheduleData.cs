@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace AirTime
 {

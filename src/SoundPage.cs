@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace AirTime
 {

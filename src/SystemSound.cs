@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace AirTime {
 	///////////////////////////////////////////////

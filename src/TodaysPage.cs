@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace AirTime
 {
