@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AirTime;
@@ -65,6 +68,68 @@ namespace AirTime.Tests
                 Thread.Sleep(5);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs action, answering each modal dialog that it opens, newest first, with the next
+        /// answer. Gives the message of each dialog answered (a message box's text, else the
+        /// form's title).
+        /// </summary>
+        public static List<string> AnswerModals(System.Action action, params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null || queue.Count == 0)
+                {
+                    return;
+                }
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                messages.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
+                // Answered after the tick, so that a dialog the answer opens does not hold up
+                // this timer.
+                Action<Form> answer = queue.Dequeue();
+                dialog.BeginInvoke((MethodInvoker)(() => answer(dialog)));
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        /// <summary>
+        /// An answer that clicks the button with this text.
+        /// </summary>
+        public static Action<Form> Click(string buttonText)
+        {
+            return form => Find<Button>(form, b => b.Text == buttonText).PerformClick();
+        }
+
+        public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = (control as T) != null && match((T)control) ? (T)control : Find(control, match);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Find<T>(parent, c => c.Name == name);
         }
 
         public static int NowSecond()
