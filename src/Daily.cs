@@ -278,7 +278,7 @@ namespace AirTime
 		/// <param name="e"></param>
 		private void addTaskMenuItem_Click(object sender, System.EventArgs e)
 		{
-			int time = (m_ListView.SelectedItems.Count == 0 ? DateTime.Now.TimeOfDay.Minutes : ((Task)m_ListView.SelectedItems[0].Tag).BeginTime);
+			int time = (m_ListView.SelectedItems.Count == 0 ? (int)DateTime.Now.TimeOfDay.TotalSeconds : ((Task)m_ListView.SelectedItems[0].Tag).BeginTime);
 			TaskDialog dialog = new TaskDialog(null, time);
 
 			if(dialog.ShowDialog() == DialogResult.OK)

@@ -132,6 +132,14 @@ namespace AirTime.Tests
             return Find<T>(parent, c => c.Name == name);
         }
 
+        /// <summary>
+        /// A private field of a form or control, such as a menu item to click.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public static int NowSecond()
         {
             return (int)DateTime.Now.TimeOfDay.TotalSeconds;
