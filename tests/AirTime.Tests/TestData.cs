@@ -140,6 +140,26 @@ namespace AirTime.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// Calls a private event handler of a form or control.
+        /// </summary>
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Shows a page in a form, as MainForm's tabs do, so that its lists raise their events.
+        /// </summary>
+        public static Form Host(Control page)
+        {
+            Form host = new Form { Size = new System.Drawing.Size(1000, 800) };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            return host;
+        }
+
         public static int NowSecond()
         {
             return (int)DateTime.Now.TimeOfDay.TotalSeconds;
