@@ -885,6 +885,7 @@ namespace AirTime
 			this.exitMenu.Name = "exitMenu";
 			this.exitMenu.Size = new System.Drawing.Size(192, 22);
 			this.exitMenu.Text = "終了(&X)";
+			this.exitMenu.Click += new System.EventHandler(this.exitMenu_Click);
 			// 
 			// toolMenu
 			// 
