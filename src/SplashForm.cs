@@ -21,7 +21,7 @@ namespace AirTime
         {
             SplashForm splash = new SplashForm();
             splash.Show();
-            splash.Refresh();
+            Application.DoEvents();
             splash.closeTimer.Start();
         }
 
