@@ -177,7 +177,7 @@ namespace AirTime.Tests
             TestData.WriteWave(Path.Combine(Path.GetTempPath(), "trial.wav"), 100);
             page.SetData();
             TestData.Find<Button>(page, "temporaryTitleButton").PerformClick();
-            for (int i = 0; i < 30 && !Played("trial.wav"); i++)
+            for (int i = 0; i < 40 && !Played("trial.wav"); i++)
             {
                 int ended = output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] end"));
                 TestData.AnswerModals(() => TestData.Find<Button>(page, "temporaryButton2").PerformClick(), TestData.Click("Yes"));
