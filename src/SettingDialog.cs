@@ -40,10 +40,10 @@ namespace AirTime
             warningLabel.Visible = portError;
             InitialSetting setting = MyApplication.Setting;
             oscCheckBox.Checked = setting.OscOperation;
-            portNumericUpDown.Value = Math.Max(portNumericUpDown.Minimum, Math.Min(portNumericUpDown.Maximum, setting.OscPortNum));
-            previousNumericUpDown.Value = Math.Max(0, Math.Min(previousNumericUpDown.Maximum, setting.OscPreviousTime));
-            rateNumericUpDown.Value = Math.Max(-10, Math.Min(10, setting.SpeechRate));
-            ratioNumericUpDown.Value = Math.Max(ratioNumericUpDown.Minimum, Math.Min(ratioNumericUpDown.Maximum, setting.SpeechVolumeRatio));
+            SetValue(portNumericUpDown, setting.OscPortNum);
+            SetValue(previousNumericUpDown, setting.OscPreviousTime);
+            SetValue(rateNumericUpDown, setting.SpeechRate);
+            SetValue(ratioNumericUpDown, setting.SpeechVolumeRatio);
 
             // 声はインストールされているものから選ぶ
             speechGroupBox.Enabled = MyApplication.TextSpeechEnabled;
@@ -58,6 +58,14 @@ namespace AirTime
                 englishComboBox.SelectedItem = setting.EnglishVoiceName;
             }
             oscCheckBox_CheckedChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 設定値を表示する　範囲外の値は最小値または最大値に合わせる
+        /// </summary>
+        private static void SetValue(NumericUpDown box, decimal value)
+        {
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
         }
 
         private void oscCheckBox_CheckedChanged(object sender, EventArgs e)

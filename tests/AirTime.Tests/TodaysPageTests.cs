@@ -48,6 +48,11 @@ namespace AirTime.Tests
             return output.ToString().Contains(Path.DirectorySeparatorChar + file + " (");
         }
 
+        private int Lines(string start)
+        {
+            return output.ToString().Split('\n').Count(line => line.StartsWith(start));
+        }
+
         private void AddBlockAt(params int[] times)
         {
             Composition block = new Composition { CompositionCode = 1, CompositionName = "毎日" };
@@ -109,7 +114,7 @@ namespace AirTime.Tests
             }, TestData.Click("Yes"), TestData.Click("Yes"));
 
             Assert.Equal(new[] { "「地震」を緊急放送しますか？", "「落とし物」を臨時放送しますか？" }, messages);
-            Assert.Equal(2, output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] start")));
+            Assert.Equal(2, Lines("[WMP] start"));
         }
 
         [Fact]
@@ -163,10 +168,10 @@ namespace AirTime.Tests
             choice.SelectedIndex = 3;
             Assert.True(TestData.Pump(() => Played("later.wav")));
             choice.SelectedIndex = 0;
-            int started = output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] start"));
+            int started = Lines("[WMP] start");
             TestData.Pump(() => false, 1500);
 
-            Assert.Equal(started, output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] start")));
+            Assert.Equal(started, Lines("[WMP] start"));
             Assert.Equal(0, MyApplication.Setting.SelectedBGM);
         }
 
@@ -179,9 +184,9 @@ namespace AirTime.Tests
             TestData.Find<Button>(page, "temporaryTitleButton").PerformClick();
             for (int i = 0; i < 40 && !Played("trial.wav"); i++)
             {
-                int ended = output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] end"));
+                int ended = Lines("[WMP] end");
                 TestData.AnswerModals(() => TestData.Find<Button>(page, "temporaryButton2").PerformClick(), TestData.Click("Yes"));
-                TestData.Pump(() => output.ToString().Split('\n').Count(line => line.StartsWith("[WMP] end")) > ended);
+                TestData.Pump(() => Lines("[WMP] end") > ended);
                 TestData.Pump(() => Played("trial.wav"), 1300);
             }
             Assert.True(Played("trial.wav"));
