@@ -379,7 +379,6 @@ namespace AirTime
 			this.intervalMinuteNumericUpDown.Name = "intervalMinuteNumericUpDown";
 			this.intervalMinuteNumericUpDown.Size = new System.Drawing.Size(46, 22);
 			this.intervalMinuteNumericUpDown.TabIndex = 13;
-			this.intervalMinuteNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalMinuteNumericUpDown.Value = new decimal(new int[] {
             360,
             0,
@@ -407,7 +406,6 @@ namespace AirTime
 			this.secondNumericUpDown.Name = "secondNumericUpDown";
 			this.secondNumericUpDown.Size = new System.Drawing.Size(38, 22);
 			this.secondNumericUpDown.TabIndex = 5;
-			this.secondNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.secondNumericUpDown.Value = new decimal(new int[] {
             59,
             0,
@@ -425,7 +423,6 @@ namespace AirTime
 			this.mituteNumericUpDown.Name = "mituteNumericUpDown";
 			this.mituteNumericUpDown.Size = new System.Drawing.Size(38, 22);
 			this.mituteNumericUpDown.TabIndex = 3;
-			this.mituteNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.mituteNumericUpDown.Value = new decimal(new int[] {
             59,
             0,
@@ -443,7 +440,6 @@ namespace AirTime
 			this.hourNumericUpDown.Name = "hourNumericUpDown";
 			this.hourNumericUpDown.Size = new System.Drawing.Size(38, 22);
 			this.hourNumericUpDown.TabIndex = 1;
-			this.hourNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.hourNumericUpDown.Value = new decimal(new int[] {
             23,
             0,
@@ -461,7 +457,6 @@ namespace AirTime
 			this.intervalSecondNumericUpDown.Name = "intervalSecondNumericUpDown";
 			this.intervalSecondNumericUpDown.Size = new System.Drawing.Size(38, 22);
 			this.intervalSecondNumericUpDown.TabIndex = 15;
-			this.intervalSecondNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalSecondNumericUpDown.Value = new decimal(new int[] {
             59,
             0,
@@ -529,7 +524,6 @@ namespace AirTime
 			this.repeatTimesNumericUpDown.Name = "repeatTimesNumericUpDown";
 			this.repeatTimesNumericUpDown.Size = new System.Drawing.Size(53, 22);
 			this.repeatTimesNumericUpDown.TabIndex = 10;
-			this.repeatTimesNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.repeatTimesNumericUpDown.Value = new decimal(new int[] {
             1,
             0,

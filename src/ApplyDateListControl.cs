@@ -776,7 +776,6 @@ namespace AirTime
 			this.intervalNumericUpDown.Name = "intervalNumericUpDown";
 			this.intervalNumericUpDown.Size = new System.Drawing.Size(37, 22);
 			this.intervalNumericUpDown.TabIndex = 16;
-			this.intervalNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.intervalNumericUpDown.Value = new decimal(new int[] {
             99,
             0,
@@ -817,7 +816,6 @@ namespace AirTime
 			this.dayNumericUpDown.Name = "dayNumericUpDown";
 			this.dayNumericUpDown.Size = new System.Drawing.Size(37, 22);
 			this.dayNumericUpDown.TabIndex = 11;
-			this.dayNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.dayNumericUpDown.Value = new decimal(new int[] {
             31,
             0,
@@ -840,7 +838,6 @@ namespace AirTime
 			this.monthNumericUpDown.Name = "monthNumericUpDown";
 			this.monthNumericUpDown.Size = new System.Drawing.Size(37, 22);
 			this.monthNumericUpDown.TabIndex = 9;
-			this.monthNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.monthNumericUpDown.Value = new decimal(new int[] {
             12,
             0,

@@ -86,15 +86,15 @@ namespace AirTime
                 if (licenceNumTextBox.Text.Trim() != "1234-5678-9012-3456")
                 {
                     VallanexLibrary.ApplicationMessage.ShowErrorMessage("ライセンス番号が違います");
-                    // okButton carries DialogResult.OK, so clearing it keeps the dialog open after
-                    // a wrong number.
-                    DialogResult = DialogResult.None;
+                    // okButton carries no DialogResult, so returning without setting one keeps
+                    // the dialog open after a wrong number.
                     return;
                 }
                 MyApplication.Setting.LicenseNum = 1234567890123456;
                 MyApplication.Setting.Modified = true;
                 MyApplication.Setting.Save();
             }
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -175,7 +175,6 @@ namespace AirTime
             // 
             // okButton
             // 
-            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.Enabled = false;
             this.okButton.Location = new System.Drawing.Point(153, 135);
             this.okButton.Name = "okButton";

@@ -470,7 +470,6 @@ namespace AirTime
             this.endMituteNumericUpDown.Name = "endMituteNumericUpDown";
             this.endMituteNumericUpDown.Size = new System.Drawing.Size(38, 22);
             this.endMituteNumericUpDown.TabIndex = 6;
-            this.endMituteNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.endMituteNumericUpDown.Value = new decimal(new int[] {
             59,
             0,
@@ -488,7 +487,6 @@ namespace AirTime
             this.endHourNumericUpDown.Name = "endHourNumericUpDown";
             this.endHourNumericUpDown.Size = new System.Drawing.Size(38, 22);
             this.endHourNumericUpDown.TabIndex = 4;
-            this.endHourNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.endHourNumericUpDown.Value = new decimal(new int[] {
             23,
             0,
@@ -515,7 +513,6 @@ namespace AirTime
             this.beginMituteNumericUpDown.Name = "beginMituteNumericUpDown";
             this.beginMituteNumericUpDown.Size = new System.Drawing.Size(38, 22);
             this.beginMituteNumericUpDown.TabIndex = 2;
-            this.beginMituteNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.beginMituteNumericUpDown.Value = new decimal(new int[] {
             59,
             0,
@@ -533,7 +530,6 @@ namespace AirTime
             this.beginHourNumericUpDown.Name = "beginHourNumericUpDown";
             this.beginHourNumericUpDown.Size = new System.Drawing.Size(38, 22);
             this.beginHourNumericUpDown.TabIndex = 0;
-            this.beginHourNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.beginHourNumericUpDown.Value = new decimal(new int[] {
             23,
             0,

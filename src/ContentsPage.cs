@@ -367,8 +367,9 @@ namespace AirTime
 
 		/// <summary>
 		/// Loads one record, or defaults when obj is null, into the edit controls. nowSetting is
-		/// held true for the whole load so the TextChanged and ValueChanged handlers don't
-		/// recompute the time or rename the program. It must be cleared on both return paths.
+		/// held true for the whole load so the TextChanged, SelectedIndexChanged and ValueChanged
+		/// handlers don't recompute the time or rename the program. It must be cleared on both
+		/// return paths.
 		/// </summary>
 		protected override void SetEditData (object obj)
 		{
@@ -407,8 +408,9 @@ namespace AirTime
 			usageRadioButton1.Checked = (contents.Usage == 0);
 			usageRadioButton2.Checked = (contents.Usage == 1);
 			usageRadioButton3.Checked = (contents.Usage == 2);
-			// Setting the combo texts raises TextChanged. The start and end handlers still update
-			// their play-button state, while the time recalculation stays blocked by nowSetting.
+			// Setting the combo texts raises SelectedIndexChanged. The start and end handlers still
+			// update their play-button state, while the time recalculation stays blocked by
+			// nowSetting.
 			startChimeComboBox.Text = contents.StartChimeFileName;
 			startChimeVolumeNumericUpDown.Value = contents.StartChimeVolume;
 			startChimeBlankNumericUpDown.Value = contents.StartChimeBlank;
@@ -609,8 +611,8 @@ namespace AirTime
 				}
 			}
 
-			// Restoring the saved texts can raise TextChanged. For the voice list this also
-			// rewrites the program name from the file name, unless a load is in progress.
+			// Restoring the saved texts can raise SelectedIndexChanged. For the voice list this
+			// also rewrites the program name from the file name, unless a load is in progress.
 			startChimeComboBox.Text = startChime;
 			voiceComboBox.Text = voice;
 			endChimeComboBox.Text = endChime;
@@ -851,7 +853,6 @@ namespace AirTime
 			priorityNumericUpDown.Name = "priorityNumericUpDown";
 			priorityNumericUpDown.Size = new Size (42, 22);
 			priorityNumericUpDown.TabIndex = 1;
-			priorityNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			//
 			// priorityLabel
 			//
@@ -1011,7 +1012,6 @@ namespace AirTime
 			endChimeVolumeNumericUpDown.Name = "endChimeVolumeNumericUpDown";
 			endChimeVolumeNumericUpDown.Size = new Size (42, 22);
 			endChimeVolumeNumericUpDown.TabIndex = 16;
-			endChimeVolumeNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			endChimeVolumeNumericUpDown.Value = new decimal (new int[] { 50, 0, 0, 0 });
 			endChimeVolumeNumericUpDown.ValueChanged += new EventHandler (endChimeVolumeNumericUpDown_ValueChanged);
 			//
@@ -1023,7 +1023,6 @@ namespace AirTime
 			voiceVolumeNumericUpDown.Name = "voiceVolumeNumericUpDown";
 			voiceVolumeNumericUpDown.Size = new Size (42, 22);
 			voiceVolumeNumericUpDown.TabIndex = 9;
-			voiceVolumeNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			voiceVolumeNumericUpDown.Value = new decimal (new int[] { 50, 0, 0, 0 });
 			voiceVolumeNumericUpDown.ValueChanged += new EventHandler (voiceVolumeNumericUpDown_ValueChanged);
 			//
@@ -1035,7 +1034,6 @@ namespace AirTime
 			startChimeVolumeNumericUpDown.Name = "startChimeVolumeNumericUpDown";
 			startChimeVolumeNumericUpDown.Size = new Size (42, 22);
 			startChimeVolumeNumericUpDown.TabIndex = 2;
-			startChimeVolumeNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			startChimeVolumeNumericUpDown.Value = new decimal (new int[] { 50, 0, 0, 0 });
 			startChimeVolumeNumericUpDown.ValueChanged += new EventHandler (startChimeVolumeNumericUpDown_ValueChanged);
 			//
@@ -1093,7 +1091,6 @@ namespace AirTime
 			endChimeBlankNumericUpDown.Name = "endChimeBlankNumericUpDown";
 			endChimeBlankNumericUpDown.Size = new Size (42, 22);
 			endChimeBlankNumericUpDown.TabIndex = 19;
-			endChimeBlankNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			endChimeBlankNumericUpDown.ValueChanged += new EventHandler (executeTimeChanged);
 			//
 			// voiceBlankSecondLabel
@@ -1123,7 +1120,6 @@ namespace AirTime
 			voiceBlankNumericUpDown.Name = "voiceBlankNumericUpDown";
 			voiceBlankNumericUpDown.Size = new Size (42, 22);
 			voiceBlankNumericUpDown.TabIndex = 12;
-			voiceBlankNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			voiceBlankNumericUpDown.ValueChanged += new EventHandler (executeTimeChanged);
 			//
 			// startChimeBlankSecondLabel
@@ -1153,7 +1149,6 @@ namespace AirTime
 			startChimeBlankNumericUpDown.Name = "startChimeBlankNumericUpDown";
 			startChimeBlankNumericUpDown.Size = new Size (42, 22);
 			startChimeBlankNumericUpDown.TabIndex = 5;
-			startChimeBlankNumericUpDown.TextAlign = HorizontalAlignment.Right;
 			startChimeBlankNumericUpDown.ValueChanged += new EventHandler (executeTimeChanged);
 			//
 			// endChimeButton
@@ -1184,7 +1179,7 @@ namespace AirTime
 			endChimeComboBox.Name = "endChimeComboBox";
 			endChimeComboBox.Size = new Size (219, 23);
 			endChimeComboBox.TabIndex = 15;
-			endChimeComboBox.TextChanged += new EventHandler (endChimeComboBox_TextChanged);
+			endChimeComboBox.SelectedIndexChanged += new EventHandler (endChimeComboBox_TextChanged);
 			//
 			// endChimeLabel
 			//
@@ -1233,7 +1228,7 @@ namespace AirTime
 			voiceComboBox.Name = "voiceComboBox";
 			voiceComboBox.Size = new Size (219, 23);
 			voiceComboBox.TabIndex = 8;
-			voiceComboBox.TextChanged += new EventHandler (voiceComboBox_TextChanged);
+			voiceComboBox.SelectedIndexChanged += new EventHandler (voiceComboBox_TextChanged);
 			//
 			// startChimeComboBox
 			//
@@ -1248,7 +1243,7 @@ namespace AirTime
 			startChimeComboBox.Name = "startChimeComboBox";
 			startChimeComboBox.Size = new Size (219, 23);
 			startChimeComboBox.TabIndex = 1;
-			startChimeComboBox.TextChanged += new EventHandler (startChimeComboBox_TextChanged);
+			startChimeComboBox.SelectedIndexChanged += new EventHandler (startChimeComboBox_TextChanged);
 			//
 			// voiceLabel
 			//

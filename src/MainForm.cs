@@ -100,13 +100,15 @@ namespace AirTime
 			MyApplication.ScheduleData.Load(MyApplication.Setting.FullDataFileName);
 
             // If the port cannot be opened, the settings dialog is forced; cancelling it closes
-            // the form.
+            // the form once Load has returned, without the licence prompt of Shown (Mono
+            // disposes a form closed inside Load and then fails to show it).
             if (MyApplication.Setting.OscOperation && !IOControl.Open(MyApplication.Setting.OscPortNum))
             {
                 SettingDialog dlg = new SettingDialog(true);
                 if (dlg.ShowDialog() != DialogResult.OK)
                 {
-                    Close();
+                    Shown -= new EventHandler(authenticateMenu_Click);
+                    BeginInvoke(new MethodInvoker(Close));
                     return;
                 }
             }

@@ -121,15 +121,17 @@ namespace AirTime
                     break;
                 }
 
-                AuthenticateDialog AuthDialog = new AuthenticateDialog();
-                if (AuthDialog.ShowDialog(owner) != DialogResult.OK || !AuthDialog.Retry)
+                using (AuthenticateDialog AuthDialog = new AuthenticateDialog())
                 {
-                    VallanexLibrary.ApplicationMessage.ShowInfomation(
-                        "放送名人は試用期間として動作します。\n" +
-                        "試用期間中は不定期に「この放送には日課放送システム" +
-                        "放送名人が使われています」との音声が流れます。");
-                    Authenticated = false;
-                    break;
+                    if (AuthDialog.ShowDialog(owner) != DialogResult.OK || !AuthDialog.Retry)
+                    {
+                        VallanexLibrary.ApplicationMessage.ShowInfomation(
+                            "放送名人は試用期間として動作します。\n" +
+                            "試用期間中は不定期に「この放送には日課放送システム" +
+                            "放送名人が使われています」との音声が流れます。");
+                        Authenticated = false;
+                        break;
+                    }
                 }
             }
             return Authenticated;

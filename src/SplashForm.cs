@@ -33,7 +33,9 @@ namespace AirTime
         private void closeTimer_Tick(object sender, EventArgs e)
         {
             closeTimer.Stop();
-            Close();
+            // Mono ignores Close() while a modal dialog (the licence prompt) disables this form.
+            Hide();
+            Dispose();
         }
 
         protected override void Dispose(bool disposing)

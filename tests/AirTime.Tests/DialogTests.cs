@@ -59,5 +59,31 @@ namespace AirTime.Tests
             Assert.StartsWith("外部機器制御用ポートが使用できません", messages[1]);
             Assert.Equal("オプション", messages[2]);
         }
+
+        [Fact]
+        public void CancelOnTheForcedOptionsDialogClosesTheMainForm()
+        {
+            TestData.NewDataFolder();
+            MyApplication.Setting.OscOperation = true;
+            MyApplication.Setting.OscPortNum = 250;
+            MyApplication.Setting.Modified = true;
+            MyApplication.Setting.Save();
+            MainForm form = new MainForm();
+            TodaysPage todaysPage = TestData.Field<TodaysPage>(form, "todaysPage");
+            try
+            {
+                var messages = TestData.AnswerModals(() => { form.Show(); TestData.Pump(() => form.IsDisposed); },
+                    TestData.Click("OK"), TestData.Click("キャンセル"));
+
+                Assert.True(form.IsDisposed);
+                Assert.Equal("オプション", messages[1]);
+            }
+            finally
+            {
+                TestData.Field<TaskManager>(todaysPage, "taskManager").Stop();
+                TestData.Field<BGMManager>(todaysPage, "bgmManager").Stop();
+                Directory.Delete(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Contoso"), true);
+            }
+        }
     }
 }

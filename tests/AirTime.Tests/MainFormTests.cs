@@ -183,11 +183,21 @@ namespace AirTime.Tests
         [Fact]
         public void TheLicenceMenuStaysInTrialWhenNoDongleIsFound()
         {
+            Form first = null, second = null;
             var messages = Menu("authenticateMenu",
-                dialog => { TestData.Find<CheckBox>(dialog, "checkBox3").Checked = true; TestData.Click("OK")(dialog); },
+                dialog =>
+                {
+                    first = dialog;
+                    TestData.Find<CheckBox>(dialog, "checkBox2").Checked = true;
+                    TestData.Find<TextBox>(dialog, "licenceNumTextBox").Text = "1111-2222-3333-4444";
+                    TestData.Click("OK")(dialog);
+                },
+                TestData.Click("OK"),
+                dialog => { second = dialog; TestData.Find<CheckBox>(dialog, "checkBox3").Checked = true; TestData.Click("OK")(dialog); },
                 TestData.Click("OK"));
 
-            Assert.Equal("ライセンス認証", messages[0]);
+            Assert.Equal(new[] { "ライセンス認証", "ライセンス番号が違います", "ライセンス認証" }, messages.Take(3));
+            Assert.Same(first, second);
             Assert.False(MyApplication.Authenticated);
             Assert.True(TestData.Field<ToolStripMenuItem>(form, "authenticateMenu").Enabled);
             Assert.Contains("（試用中）", form.Text);

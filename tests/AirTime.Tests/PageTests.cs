@@ -54,6 +54,8 @@ namespace AirTime.Tests
                 page.SetData();
                 TestData.Find<ComboBox>(page, "startChimeComboBox").SelectedItem = "chime.wav";
                 TestData.Find<ComboBox>(page, "voiceComboBox").SelectedItem = "voice.wav";
+                Assert.Equal("voice", TestData.Find<TextBox>(page, "contentsNameTextBox").Text);
+                Assert.Equal("合計時間 5 秒", TestData.Find<Label>(page, "executeTimeLabel").Text);
                 TestData.Find<NumericUpDown>(page, "voiceBlankNumericUpDown").Value = 1;
                 TestData.Find<TextBox>(page, "contentsNameTextBox").Text = "朝の会";
                 TestData.Field<Button>(page, "entryButton").PerformClick();
