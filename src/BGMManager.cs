@@ -14,6 +14,11 @@ namespace AirTime {
 		private BGM currentBGM;
 		public BGM CurrentBGM { get => currentBGM; }
 
+		/// <summary>
+		/// Raised when the BGM starts or stops on startTimer, not on a call from the page.
+		/// </summary>
+		public event EventHandler CurrentBGMChanged;
+
 		private int currentMusic = -1;
 
 		private BGM lastBGM;
@@ -44,8 +49,12 @@ namespace AirTime {
 		/// </summary>
 		private void startTimer_Tick(object sender, EventArgs e) {
 			startTimer.Stop();
+			BGM lastCurrentBGM = currentBGM;
 			if (!StartNextMusic()) {
 				startTimer.Start();
+			}
+			if (!ReferenceEquals(lastCurrentBGM, currentBGM) && CurrentBGMChanged != null) {
+				CurrentBGMChanged(this, EventArgs.Empty);
 			}
 		}
 
@@ -88,6 +97,7 @@ namespace AirTime {
 			if (ReferenceEquals(bgm, currentBGM)) {
 				endTimer.Enabled = orderedBGM == null && currentBGM != null && currentBGM.StopOnTime;
 			} else {
+				startTimer.Stop();
 				if (!StartNextMusic()) {
 					startTimer.Start();
 				}

@@ -657,7 +657,7 @@ namespace AirTime
 				if(task.CompositionCode == tempTask.CompositionCode
 					&& task.ContentsCode == tempTask.ContentsCode
 					&& task.BeginTime == tempTask.BeginTime
-					&& (currentTime - task.BeginTime) % 86400 < 7200)
+					&& (currentTime - task.ModifiedTime) % 86400 < 7200)
 				{
 					tempTask.Result = task.Result;
 					string[] resultMessages=new string[]

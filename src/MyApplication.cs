@@ -329,7 +329,7 @@ namespace AirTime
                     string tempWaveFile = System.IO.Path.GetTempFileName() + ".wav";
                     var Synthesizer = new SpeechSynthesizer();
                     Synthesizer.SetOutputToWaveFile(tempWaveFile);
-                    string text = File.ReadAllText(Path.Combine(folderName, fileName));
+                    string text = TextFile.Read(Path.Combine(folderName, fileName));
                     if (String.Compare(extension, ".txt", true) == 0)
                     {
                         text = alphaToHankaku(text);

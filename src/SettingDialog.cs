@@ -75,10 +75,22 @@ namespace AirTime
         }
 
         /// <summary>
-        /// 設定を保存し、外部機器制御用ポートを開き直します。ポートが開けなければ閉じません。
+        /// 外部機器制御用ポートを開き直し、設定を保存します。ポートが開けなければ設定を変えず、閉じません。
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
+            if (oscCheckBox.Checked)
+            {
+                if (!IOControl.Open((int)portNumericUpDown.Value))
+                {
+                    return;
+                }
+            }
+            else
+            {
+                IOControl.Close();
+            }
+
             InitialSetting setting = MyApplication.Setting;
             setting.OscOperation = oscCheckBox.Checked;
             setting.OscPortNum = (int)portNumericUpDown.Value;
@@ -91,18 +103,6 @@ namespace AirTime
             setting.SpeechRate = (int)rateNumericUpDown.Value;
             setting.SpeechVolumeRatio = ratioNumericUpDown.Value;
             setting.Modified = true;
-
-            if (setting.OscOperation)
-            {
-                if (!IOControl.Open(setting.OscPortNum))
-                {
-                    return;
-                }
-            }
-            else
-            {
-                IOControl.Close();
-            }
             DialogResult = DialogResult.OK;
         }
 

@@ -82,6 +82,7 @@ namespace AirTime
       taskManager.SpeakerStateChanged += this.taskManager_SpeakerStateChanged;
       taskManager.StatusChanged += this.taskManager_StatusChanged;
       bgmManager = new BGMManager();
+      bgmManager.CurrentBGMChanged += (sender, e) => SwitchSpeakerPower();
       // Setting the index from the designer's -1 to 0 raises sourceComboBox_SelectedIndexChanged,
       // which restarts the schedule and mutes the microphone. The managers must exist before this
       // line.

@@ -52,6 +52,7 @@ namespace AirTime.Tests
         [Fact]
         public void BgmManagerPlaysTheListInOrderAndWrapsRound()
         {
+            TestData.WriteWave(Path.Combine(MyApplication.Setting.FullMusicFolder, "b.wav"), 1500);
             BGM bgm = new BGM { BGMName = "終日", BeginTime = 0, EndTime = 0 };
             bgm.PlayList.AddRange(new[] { "b.wav", "a.wav" });
             bgm.ApplyDateList.Add(new ApplyDate { Method = 0 });
@@ -60,6 +61,9 @@ namespace AirTime.Tests
             StringWriter output = new StringWriter();
             Console.SetOut(output);
             BGMManager manager = new BGMManager();
+            // As TodaysPage does at its start: a track begins while the manager's own start
+            // timer is still running.
+            manager.Restart();
             Func<string[]> started = () => Regex.Matches(output.ToString(), @"\[WMP\] start .*[/\\](\w\.wav)")
                 .Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
             try
@@ -72,6 +76,8 @@ namespace AirTime.Tests
                 Console.SetOut(console);
             }
             Assert.Equal(new[] { "b.wav", "a.wav", "b.wav" }, started().Take(3));
+            Assert.Equal(new[] { "start", "end", "start", "end", "start" },
+                Regex.Matches(output.ToString(), @"\[WMP\] (\w+)").Cast<Match>().Select(m => m.Groups[1].Value).Take(5));
             Assert.Same(bgm, MyApplication.GetRegularBGM());
         }
     }

@@ -47,6 +47,7 @@ namespace AirTime.Tests
         public void SettingDialogStaysOpenWhenThePortDoesNotOpen()
         {
             TestData.NewDataFolder();
+            MyApplication.Setting.OscPortNum = 3;
             SettingDialog dlg = new SettingDialog(true);
             TestData.Find<CheckBox>(dlg, "oscCheckBox").Checked = true;
             TestData.Find<NumericUpDown>(dlg, "portNumericUpDown").Value = 250;
@@ -58,6 +59,8 @@ namespace AirTime.Tests
             Assert.Equal(DialogResult.Cancel, result);
             Assert.StartsWith("外部機器制御用ポートが使用できません", messages[1]);
             Assert.Equal("オプション", messages[2]);
+            Assert.False(MyApplication.Setting.OscOperation);
+            Assert.Equal(3, MyApplication.Setting.OscPortNum);
         }
 
         [Fact]

@@ -19,11 +19,13 @@ namespace AirTime.Tests
             string folder = MyApplication.Setting.FullVoiceFolder;
             TestData.WriteWave(Path.Combine(folder, "two.wav"), 2500);
             File.WriteAllText(Path.Combine(folder, "notice.txt"), "これから朝の会を始めます。皆さん、席に着いてください。");
+            File.WriteAllText(Path.Combine(folder, "sjis.txt"), "これから朝の会を始めます。皆さん、席に着いてください。", System.Text.Encoding.GetEncoding("shift_jis"));
             File.WriteAllText(Path.Combine(folder, "broken.wav"), "not a wave file");
 
             Assert.True(MyApplication.TextSpeechEnabled);
             Assert.Equal(2, MyApplication.GetPlayTime(folder, "two.wav"));
             Assert.InRange(MyApplication.GetPlayTime(folder, "notice.txt"), 2, 20);
+            Assert.Equal(MyApplication.GetPlayTime(folder, "notice.txt"), MyApplication.GetPlayTime(folder, "sjis.txt"));
             Assert.Equal(0, MyApplication.GetPlayTime(folder, "broken.wav"));
         }
 

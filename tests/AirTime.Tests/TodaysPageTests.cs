@@ -102,6 +102,26 @@ namespace AirTime.Tests
         }
 
         [Fact]
+        public void ABroadcastMovedEarlierShowsItsStatusWhileItRuns()
+        {
+            int now = TestData.NowSecond();
+            AddBlockAt((now + 10800) % 86400);
+            page.SetData();
+            DailyControl daily = TestData.Field<DailyControl>(page, "dailyControl");
+            TestData.Field<ListView>(daily, "m_ListView").Items[0].Selected = true;
+            int time = (now + 2) % 86400;
+            TestData.AnswerModals(() => TestData.Field<ToolStripMenuItem>(daily, "m_ModifyTaskMenuItem").PerformClick(), form =>
+            {
+                TestData.Find<NumericUpDown>(form, "hourNumericUpDown").Value = time / 3600;
+                TestData.Find<NumericUpDown>(form, "minuteNumericUpDown").Value = time % 3600 / 60;
+                TestData.Find<NumericUpDown>(form, "secondNumericUpDown").Value = time % 60;
+                TestData.Click("OK")(form);
+            });
+
+            Assert.Equal(new[] { "", "実行中", "完了" }, WatchStatus(status => status == "完了"));
+        }
+
+        [Fact]
         public void EmergencyAndAdHocBroadcastsPlayAfterConfirmation()
         {
             page.SetData();
@@ -173,6 +193,21 @@ namespace AirTime.Tests
 
             Assert.Equal(started, Lines("[WMP] start"));
             Assert.Equal(0, MyApplication.Setting.SelectedBGM);
+        }
+
+        [Fact]
+        public void TheAmplifierIsSwitchedWhenTheScheduledBgmStartsOnItsOwn()
+        {
+            int now = TestData.NowSecond();
+            AddBgm("昼", "all.wav", (now + 2) % 86400, (now + 3600) % 86400);
+            MyApplication.Setting.SelectedBGM = 1;
+            MyApplication.Setting.OscOperation = true;
+            page.SetData();
+            PictureBox speaker = TestData.Find<PictureBox>(page, "speakerPictureBox");
+            System.Drawing.Image off = speaker.Image;
+
+            Assert.True(TestData.Pump(() => Played("all.wav")));
+            Assert.NotSame(off, speaker.Image);
         }
 
         [Fact]
