@@ -582,6 +582,9 @@ namespace AirTime
 			string voice = voiceComboBox.Text;
 			string endChime = endChimeComboBox.Text;
 
+			// Held like a load, so clearing and restoring the lists neither renames the program
+			// nor recomputes its total.
+			nowSetting = true;
 			startChimeComboBox.Items.Clear ();
 			voiceComboBox.Items.Clear ();
 			endChimeComboBox.Items.Clear ();
@@ -611,11 +614,10 @@ namespace AirTime
 				}
 			}
 
-			// Restoring the saved texts can raise SelectedIndexChanged. For the voice list this
-			// also rewrites the program name from the file name, unless a load is in progress.
 			startChimeComboBox.Text = startChime;
 			voiceComboBox.Text = voice;
 			endChimeComboBox.Text = endChime;
+			nowSetting = false;
 		}
 
 		/// <summary>

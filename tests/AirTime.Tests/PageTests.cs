@@ -59,6 +59,10 @@ namespace AirTime.Tests
                 TestData.Find<NumericUpDown>(page, "voiceBlankNumericUpDown").Value = 1;
                 TestData.Find<TextBox>(page, "contentsNameTextBox").Text = "朝の会";
                 TestData.Field<Button>(page, "entryButton").PerformClick();
+                // Entering the tab rebuilds the file lists.
+                TestData.Field<ListView>(page, "listView").Items[0].Selected = true;
+                page.SetSoundComboBox();
+                Assert.Equal("朝の会", TestData.Find<TextBox>(page, "contentsNameTextBox").Text);
                 page.SaveData();
             }
 
