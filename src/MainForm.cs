@@ -401,13 +401,26 @@ namespace AirTime
 
 		void manualMenu_Click(object sender, EventArgs e)
 		{
-			string manualFile = Path.Combine(System.Windows.Forms.Application.StartupPath, @"help\index.html");
-			System.Diagnostics.Process.Start("file://" + manualFile);
+			string manualFile = Path.Combine(System.Windows.Forms.Application.StartupPath, "help", "index.html");
+			OpenUrl(new Uri(manualFile).AbsoluteUri);
 		}
 
 		void homeMenu_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example/product.html");
+			OpenUrl("http://www.vendor.example/product.html");
+		}
+
+		/// <summary>
+		/// Hands a URL to the desktop's browser. Elsewhere than Windows this goes through
+		/// xdg-open, since Mono's shell-execute cannot start a browser.
+		/// </summary>
+		static void OpenUrl(string url)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT) {
+				System.Diagnostics.Process.Start(url);
+			} else {
+				System.Diagnostics.Process.Start("xdg-open", url);
+			}
 		}
 
 		void aboutMenu_Click(object sender, EventArgs e)
