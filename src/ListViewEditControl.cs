@@ -410,6 +410,7 @@ namespace AirTime
 		{
 			if (currentIndex >= 0)
 			{
+				MyApplication.CommitNumericText(this);
 				ListViewItem item = listView.Items[currentIndex];
 				// An untouched blank row skips verification and the prompt.
 				if (item.Tag != null || !EditDataIsEmpty())

@@ -425,6 +425,24 @@ namespace AirTime
                 m.Value, Microsoft.VisualBasic.VbStrConv.Narrow, 1041));
         }
         /// <summary>
+        /// Commits the number that each NumericUpDown under parent shows into its Value, kept
+        /// within Minimum and Maximum. Under Mono a one-key edit typed after an earlier typed
+        /// commit shows in the box but leaves Value as it was; on Windows both already agree.
+        /// </summary>
+        public static void CommitNumericText(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                NumericUpDown box = control as NumericUpDown;
+                decimal value;
+                if (box != null && decimal.TryParse(box.Text, out value))
+                {
+                    box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+                }
+                CommitNumericText(control);
+            }
+        }
+        /// <summary>
         /// True only when every character takes one Shift_JIS byte. For example, "Hello" gives 5
         /// bytes for 5 characters, while "こんにちは" gives 10 bytes.
         /// </summary>

@@ -79,6 +79,7 @@ namespace AirTime
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
+            MyApplication.CommitNumericText(this);
             if (oscCheckBox.Checked)
             {
                 if (!IOControl.Open((int)portNumericUpDown.Value))

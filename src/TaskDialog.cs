@@ -67,6 +67,7 @@ namespace AirTime
 
         private void okButton_Click(object sender, EventArgs e)
         {
+            MyApplication.CommitNumericText(this);
             int time = (int)(hourNumericUpDown.Value * 3600 + minuteNumericUpDown.Value * 60 + secondNumericUpDown.Value);
             if (task == null)
             {

@@ -50,6 +50,27 @@ namespace AirTime.Tests
         }
 
         [Fact]
+        public void AOneDigitEndHourTypedAfterAnEarlierTypedHourIsStored()
+        {
+            BGMPage page = new BGMPage();
+            using (TestData.Host(page))
+            {
+                page.SetData();
+                NumericUpDown endHour = TestData.Find<NumericUpDown>(page, "endHourNumericUpDown");
+                TextBox typed = TestData.Find<TextBox>(endHour, box => true);
+                typed.Text = "20";
+                // Reading the value commits the typed text, as leaving the box does.
+                Assert.Equal(20, endHour.Value);
+                typed.Text = "5";
+                TestData.Find<TextBox>(page, "BGMNameTextBox").Text = "店内";
+                TestData.Field<Button>(page, "entryButton").PerformClick();
+                page.SaveData();
+            }
+
+            Assert.Equal(5 * 3600 + 59 * 60, MyApplication.ScheduleData.BGMList.Single().EndTime);
+        }
+
+        [Fact]
         public void BgmManagerPlaysTheListInOrderAndWrapsRound()
         {
             TestData.WriteWave(Path.Combine(MyApplication.Setting.FullMusicFolder, "b.wav"), 1500);
