@@ -376,7 +376,7 @@ namespace AirTime
             // Other formats are read from the Explorer "長さ" details column. The column is found by
             // its header text, so this depends on a Japanese shell. The value must be h:mm:ss,
             // e.g. 0:03:25 gives 205; any other shape yields 0.
-            Type shellApp = Type.GetTypeFromProgID("Shell.Application");
+            Type shellApp = Environment.OSVersion.Platform == PlatformID.Win32NT ? Type.GetTypeFromProgID("Shell.Application") : typeof(Shell32.Shell);
             object shell = Activator.CreateInstance(shellApp);
             //指定したフォルダを取得
             Shell32.Folder folder = (Shell32.Folder)shellApp.InvokeMember(

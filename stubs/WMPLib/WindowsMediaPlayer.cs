@@ -1,7 +1,8 @@
 // Stand-in for the Windows Media Player COM interop (WMPLib). There is no sound device here:
-// play() takes the length from the WAV file's header as the playing time, then ends with
-// wmppsMediaEnded and wmppsStopped. PlayStateChange is raised on the UI thread through a
-// WinForms timer, as the real control raises it. A file it cannot read ends at once.
+// play() takes the file's length from Stubs.MediaFile (WAV, MIDI, MP3, M4A, WMA) as the playing
+// time, then ends with wmppsMediaEnded and wmppsStopped. PlayStateChange is raised on the UI
+// thread through a WinForms timer, as the real control raises it. A file it cannot read ends at
+// once.
 // It prints one line when a file starts and one when it ends.
 using System;
 using System.Windows.Forms;
@@ -77,7 +78,7 @@ namespace WMPLib
         void IWMPControls.play()
         {
             endTimer.Stop();
-            int length = Stubs.WaveFile.GetLength(URL);
+            int length = Stubs.MediaFile.GetLength(URL);
             Console.WriteLine("[WMP] start {0} ({1} ms) volume={2} mute={3}", URL, length, volume, mute);
             ChangeState(WMPPlayState.wmppsPlaying);
             endTimer.Interval = Math.Max(length, 1);

@@ -30,6 +30,25 @@ namespace AirTime.Tests
         }
 
         [Fact]
+        public void PlayTimeOfAnMp3AndOfAMidiFileWithATempoChange()
+        {
+            string folder = MyApplication.Setting.FullChimeFolder;
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SpeechTests).Assembly.Location), "Data", "three-seconds.mp3"), Path.Combine(folder, "three.mp3"));
+            // Format 1, 480 ticks a quarter: 4 quarters at 0.5 s, then a tempo change to 1 s a
+            // quarter; the second track's note ends 3 quarters later, at 5 s.
+            File.WriteAllBytes(Path.Combine(folder, "five.mid"), new byte[]
+            {
+                0x4d, 0x54, 0x68, 0x64, 0, 0, 0, 6, 0, 1, 0, 2, 0x01, 0xe0,
+                0x4d, 0x54, 0x72, 0x6b, 0, 0, 0, 0x13, 0, 0xff, 0x51, 3, 0x07, 0xa1, 0x20,
+                0x8f, 0, 0xff, 0x51, 3, 0x0f, 0x42, 0x40, 0, 0xff, 0x2f, 0,
+                0x4d, 0x54, 0x72, 0x6b, 0, 0, 0, 0x0d, 0, 0x90, 0x3c, 0x40, 0x9a, 0x20, 0x80, 0x3c, 0, 0, 0xff, 0x2f, 0
+            });
+
+            Assert.Equal(3, MyApplication.GetPlayTime(folder, "three.mp3"));
+            Assert.Equal(5, MyApplication.GetPlayTime(folder, "five.mid"));
+        }
+
+        [Fact]
         public void AContentsWithATextVoicePlaysToItsEnd()
         {
             File.WriteAllText(Path.Combine(MyApplication.Setting.FullVoiceFolder, "hello.txt"), "Good morning.");
