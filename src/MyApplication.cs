@@ -437,10 +437,17 @@ namespace AirTime
                 decimal value;
                 if (box != null && decimal.TryParse(box.Text, out value))
                 {
-                    box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+                    SetNumericValue(box, value);
                 }
                 CommitNumericText(control);
             }
+        }
+        /// <summary>
+        /// 値を表示する　範囲外の値は最小値または最大値に合わせる
+        /// </summary>
+        public static void SetNumericValue(NumericUpDown box, decimal value)
+        {
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
         }
         /// <summary>
         /// True only when every character takes one Shift_JIS byte. For example, "Hello" gives 5

@@ -40,10 +40,10 @@ namespace AirTime
             warningLabel.Visible = portError;
             InitialSetting setting = MyApplication.Setting;
             oscCheckBox.Checked = setting.OscOperation;
-            SetValue(portNumericUpDown, setting.OscPortNum);
-            SetValue(previousNumericUpDown, setting.OscPreviousTime);
-            SetValue(rateNumericUpDown, setting.SpeechRate);
-            SetValue(ratioNumericUpDown, setting.SpeechVolumeRatio);
+            MyApplication.SetNumericValue(portNumericUpDown, setting.OscPortNum);
+            MyApplication.SetNumericValue(previousNumericUpDown, setting.OscPreviousTime);
+            MyApplication.SetNumericValue(rateNumericUpDown, setting.SpeechRate);
+            MyApplication.SetNumericValue(ratioNumericUpDown, setting.SpeechVolumeRatio);
 
             // 声はインストールされているものから選ぶ
             speechGroupBox.Enabled = MyApplication.TextSpeechEnabled;
@@ -58,14 +58,6 @@ namespace AirTime
                 englishComboBox.SelectedItem = setting.EnglishVoiceName;
             }
             oscCheckBox_CheckedChanged(this, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// 設定値を表示する　範囲外の値は最小値または最大値に合わせる
-        /// </summary>
-        private static void SetValue(NumericUpDown box, decimal value)
-        {
-            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
         }
 
         private void oscCheckBox_CheckedChanged(object sender, EventArgs e)
