@@ -93,8 +93,8 @@ namespace AirTime {
 			var bgm = orderedBGM != null ? orderedBGM : MyApplication.GetRegularBGM();
 
 			// Same instance still applies, so the current track keeps playing; only the end check
-			// is re-armed.
-			if (ReferenceEquals(bgm, currentBGM)) {
+			// is re-armed. With no playlist at all, the else branch restarts the retry timer.
+			if (bgm != null && ReferenceEquals(bgm, currentBGM)) {
 				endTimer.Enabled = orderedBGM == null && currentBGM != null && currentBGM.StopOnTime;
 			} else {
 				startTimer.Stop();

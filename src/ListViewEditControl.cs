@@ -243,9 +243,9 @@ namespace AirTime
 		{
 			if (listView.SelectedIndices.Count == 0) return;
 			if (!SaveEditPanelData(true)) return;
-			currentIndex = -1;
 			int index = listView.SelectedIndices[0];
 			if (VallanexLibrary.ApplicationMessage.ConfirmExecution(string.Format("「{0}」を削除します。いいですか？", listView.Items[index].Text), MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+			currentIndex = -1;
 			listView.Items.RemoveAt(index);
 			// A row still exists at index because delete is enabled only above the trailing blank
 			// row.

@@ -64,9 +64,9 @@ namespace AirTime
         private void usageListView_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Reset first, so that whenever no row is selected, as can happen while the selection
-            // moves, the toolbar is disabled and the file list is emptied. Indexes 0, 1 and 2
-            // follow the rows チャイム, 音声 and BGM added in InitializeComponent, so reordering those
-            // rows means changing this switch.
+            // moves, the toolbar and the context menu are disabled and the file list is emptied.
+            // Indexes 0, 1 and 2 follow the rows チャイム, 音声 and BGM added in InitializeComponent,
+            // so reordering those rows means changing this switch.
             currentFolder = "";
             if (usageListView.SelectedIndices.Count > 0)
             {
@@ -87,10 +87,12 @@ namespace AirTime
             if (currentFolder == "")
             {
                 toolStrip.Enabled = false;
+                contextMenuStrip.Enabled = false;
                 soundListView.Items.Clear();
                 return;
             }
             toolStrip.Enabled = true;
+            contextMenuStrip.Enabled = true;
             SetListView();
         }
 

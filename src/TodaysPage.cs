@@ -683,6 +683,7 @@ namespace AirTime
       // 
       // emergencyPanel
       // 
+      this.emergencyPanel.AutoScroll = true;
       this.emergencyPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
       this.emergencyPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.emergencyPanel.Dock = System.Windows.Forms.DockStyle.Top;

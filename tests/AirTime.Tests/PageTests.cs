@@ -39,6 +39,11 @@ namespace AirTime.Tests
                 TestData.AnswerModals(() => TestData.Field<ToolStripButton>(page, "deleteButton").PerformClick(), TestData.Click("Yes"));
                 Assert.False(File.Exists(Path.Combine(chimeFolder, "start.wav")));
                 Assert.Equal(new[] { "end.wav" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                // With no usage row chosen there is no folder, so the list's menu adds nothing.
+                TestData.Find<ListView>(page, "usageListView").SelectedItems.Clear();
+                var opened = TestData.AnswerModals(() => TestData.Field<ToolStripMenuItem>(page, "addMenuItem").PerformClick(), TestData.Click("Cancel"));
+                Assert.Empty(opened);
             }
         }
 
@@ -63,11 +68,15 @@ namespace AirTime.Tests
                 TestData.Field<ListView>(page, "listView").Items[0].Selected = true;
                 page.SetSoundComboBox();
                 Assert.Equal("朝の会", TestData.Find<TextBox>(page, "contentsNameTextBox").Text);
+                // Declining the delete keeps the row in the panel, so an edit can still be stored.
+                TestData.AnswerModals(() => TestData.Field<Button>(page, "deleteButton").PerformClick(), TestData.Click("No"));
+                TestData.Find<TextBox>(page, "contentsNameTextBox").Text = "朝礼";
+                TestData.Field<Button>(page, "entryButton").PerformClick();
                 page.SaveData();
             }
 
             Contents contents = MyApplication.ScheduleData.ContentsList.Single();
-            Assert.Equal("朝の会", contents.ContentsName);
+            Assert.Equal("朝礼", contents.ContentsName);
             Assert.Equal(new[] { "chime.wav", "voice.wav" }, new[] { contents.StartChimeFileName, contents.VoiceFileName });
             Assert.Equal(6, contents.ExecuteTime);
             Assert.Equal(1, contents.ContentsCode);

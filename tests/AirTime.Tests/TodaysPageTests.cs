@@ -124,10 +124,19 @@ namespace AirTime.Tests
         [Fact]
         public void EmergencyAndAdHocBroadcastsPlayAfterConfirmation()
         {
+            for (int code = 10; code < 30; code++)
+            {
+                MyApplication.ScheduleData.ContentsList.Add(new Contents { ContentsCode = code, ContentsName = "避難" + code, StartChimeFileName = "chime.wav", Usage = 2 });
+            }
             page.SetData();
+            TestData.Find<Button>(page, "emergencyTitleButton").PerformClick();
+            // More buttons than the panel shows can be scrolled to.
+            Panel emergency = TestData.Find<Panel>(page, "emergencyPanel");
+            Control last = emergency.Controls[emergency.Controls.Count - 1];
+            emergency.ScrollControlIntoView(last);
+            Assert.InRange(last.Bottom, 0, emergency.ClientSize.Height);
             var messages = TestData.AnswerModals(() =>
             {
-                TestData.Find<Button>(page, "emergencyTitleButton").PerformClick();
                 TestData.Find<Button>(page, "emergencyButton1").PerformClick();
                 TestData.Find<Button>(page, "temporaryTitleButton").PerformClick();
                 TestData.Find<Button>(page, "temporaryButton2").PerformClick();
@@ -203,6 +212,10 @@ namespace AirTime.Tests
             MyApplication.Setting.SelectedBGM = 1;
             MyApplication.Setting.OscOperation = true;
             page.SetData();
+            // 演奏しない and back before the BGM's hours begin.
+            ComboBox choice = TestData.Find<ComboBox>(page, "bgmComboBox");
+            choice.SelectedIndex = 0;
+            choice.SelectedIndex = 1;
             PictureBox speaker = TestData.Find<PictureBox>(page, "speakerPictureBox");
             System.Drawing.Image off = speaker.Image;
 
