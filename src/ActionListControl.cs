@@ -272,6 +272,14 @@ namespace AirTime
 		{
 			if (disposing && components != null)
 				components.Dispose();
+			if (disposing)
+			{
+				// Detached first, so the stop does not touch the button while it is disposed.
+				soundPlayer.PlayEnd -= soundPlayer_PlayEnd;
+				soundPlayer.Stop();
+				playBitmap.Dispose();
+				stopBitmap.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -115,8 +115,11 @@ namespace AirTime
                             ppy1 = rect.Top + rect.Height / 3+ rect.Height*2 * (k + 1) / (3 * cnt);
                             Rectangle rect1 = new Rectangle( px, ppy, px1 - px, ppy1-ppy);
 
-                            DrawFrame(e.Graphics, rect1, new SolidBrush(comp.BackColor), null, DrawFrameStyle.Raised);
-                            DrawText(e.Graphics, comp.CompositionName, this.Font, new SolidBrush(comp.ForeColor), rect1, StringAlignment.Center, StringAlignment.Center, false);
+                            using (SolidBrush backBrush = new SolidBrush(comp.BackColor), foreBrush = new SolidBrush(comp.ForeColor))
+                            {
+                                DrawFrame(e.Graphics, rect1, backBrush, null, DrawFrameStyle.Raised);
+                                DrawText(e.Graphics, comp.CompositionName, this.Font, foreBrush, rect1, StringAlignment.Center, StringAlignment.Center, false);
+                            }
                         }
                     }
                 }
@@ -153,6 +156,7 @@ namespace AirTime
                 {
                     this.Invalidate();
                 }
+                dialog.Dispose();
             }
         }
 
@@ -292,6 +296,7 @@ namespace AirTime
                 stringFormat.Alignment = StringAlignment.Far;
                 g.DrawString(text.Substring(text.Length - 1), font, brush, layoutRectangle, stringFormat);
             }
+            stringFormat.Dispose();
         }
 
         /// <summary>
@@ -305,6 +310,10 @@ namespace AirTime
                 {
                     components.Dispose();
                 }
+                this.titleFont.Dispose();
+                this.captionFont.Dispose();
+                this.dateFont.Dispose();
+                this.dayTypeFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -151,14 +151,14 @@ namespace AirTime
 
 		private void voiceComboBox_TextChanged (object sender, EventArgs e)
 		{
-			// While a record is being loaded, this must not run. Otherwise setting the voice text
-			// would overwrite the loaded program name with the file name.
+			SetEntryButtonEnabled ();
+			voiceButton.Enabled = (voiceComboBox.Text != "");
+			// While a record is being loaded, the rest must not run. Otherwise setting the voice
+			// text would overwrite the loaded program name with the file name.
 			if (nowSetting) {
 				return;
 			}
 
-			SetEntryButtonEnabled ();
-			voiceButton.Enabled = (voiceComboBox.Text != "");
 			executeTimeChanged (this, EventArgs.Empty);
 
 			// Picking a voice file fills the program name with the file name without its
@@ -408,9 +408,8 @@ namespace AirTime
 			usageRadioButton1.Checked = (contents.Usage == 0);
 			usageRadioButton2.Checked = (contents.Usage == 1);
 			usageRadioButton3.Checked = (contents.Usage == 2);
-			// Setting the combo texts raises SelectedIndexChanged. The start and end handlers still
-			// update their play-button state, while the time recalculation stays blocked by
-			// nowSetting.
+			// Setting the combo texts raises SelectedIndexChanged. The handlers still update their
+			// play-button state, while the time recalculation stays blocked by nowSetting.
 			startChimeComboBox.Text = contents.StartChimeFileName;
 			startChimeVolumeNumericUpDown.Value = contents.StartChimeVolume;
 			startChimeBlankNumericUpDown.Value = contents.StartChimeBlank;

@@ -706,6 +706,7 @@ namespace AirTime
 				if(control is Label && control != this.m_TitleLabel)
 				{
 					m_CompositionPanel.Controls.RemoveAt(index);
+					control.Dispose();
 				}
 				else
 				{

@@ -337,13 +337,16 @@ namespace AirTime
 							FileInfo[] fileInfoArray = sourceDirInfo.GetFiles("*.*");
 							ProgressDialog dlg2 = new ProgressDialog(progressMessageArray[i], 0, fileInfoArray.Length);
 							dlg2.Start();
-							foreach (FileInfo fileInfo in fileInfoArray) {
-								dlg2.Value++;
-								// The progress value counts files started, so it reaches the file
-								// count with the last copy.
-								File.Copy(fileInfo.FullName, Path.Combine(destFolder, fileInfo.Name), true);
+							try {
+								foreach (FileInfo fileInfo in fileInfoArray) {
+									dlg2.Value++;
+									// The progress value counts files started, so it reaches the
+									// file count with the last copy.
+									File.Copy(fileInfo.FullName, Path.Combine(destFolder, fileInfo.Name), true);
+								}
+							} finally {
+								dlg2.Close();
 							}
-							dlg2.Close();
 						}
 					}
 

@@ -246,8 +246,8 @@ namespace AirTime
             DateTime now;
             now = System.DateTime.Now;
             time = now.Hour * 3600 +
-                System.DateTime.Now.Minute * 60 +
-                System.DateTime.Now.Second;
+                now.Minute * 60 +
+                now.Second;
             foreach (BGM BGM in ScheduleData.BGMList)
             {
                 if (BGM.BeginTime == BGM.EndTime ||
@@ -327,22 +327,24 @@ namespace AirTime
                     }
                     // The output is a new .wav path next to the temp file GetTempFileName creates.
                     string tempWaveFile = System.IO.Path.GetTempFileName() + ".wav";
-                    var Synthesizer = new SpeechSynthesizer();
-                    Synthesizer.SetOutputToWaveFile(tempWaveFile);
-                    string text = TextFile.Read(Path.Combine(folderName, fileName));
-                    if (String.Compare(extension, ".txt", true) == 0)
+                    using (var Synthesizer = new SpeechSynthesizer())
                     {
-                        text = alphaToHankaku(text);
-                        Synthesizer.Rate = Setting.SpeechRate;
-                        Synthesizer.SelectVoice(IsEnglish(text) ?
-                            Setting.EnglishVoiceName : Setting.JapaneseVoiceName);
-                        Synthesizer.Speak(text);
+                        Synthesizer.SetOutputToWaveFile(tempWaveFile);
+                        string text = TextFile.Read(Path.Combine(folderName, fileName));
+                        if (String.Compare(extension, ".txt", true) == 0)
+                        {
+                            text = alphaToHankaku(text);
+                            Synthesizer.Rate = Setting.SpeechRate;
+                            Synthesizer.SelectVoice(IsEnglish(text) ?
+                                Setting.EnglishVoiceName : Setting.JapaneseVoiceName);
+                            Synthesizer.Speak(text);
+                        }
+                        else
+                        {
+                            Synthesizer.SpeakSsml(text);
+                        }
+                        Synthesizer.SetOutputToNull();
                     }
-                    else
-                    {
-                        Synthesizer.SpeakSsml(text);
-                    }
-                    Synthesizer.SetOutputToNull();
                     // The temp path is rooted, so Path.Combine(folderName, fileName) below
                     // resolves to it alone.
                     fileName = tempWaveFile;
@@ -364,11 +366,13 @@ namespace AirTime
                         totalTime = (int.Parse(myBuffer.ToString()) / 1000);
                     }
                 }
-                // Removes only the synthesized temporary WAV, never the user's file.
+                // Removes only the synthesized temporary WAV and the empty file GetTempFileName made
+                // beside it, never the user's file.
                 if (String.Compare(extension, ".txt", true) == 0 ||
                     String.Compare(extension, ".sml", true) == 0)
                 {
                     System.IO.File.Delete(fileName);
+                    System.IO.File.Delete(System.IO.Path.ChangeExtension(fileName, null));
                 }
                 return totalTime;
             }

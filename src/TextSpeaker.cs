@@ -14,7 +14,7 @@ namespace AirTime
         public bool Playing { get { return synthesizer.State == SynthesizerState.Speaking; } }
 
         //音声の再生に使用するクラスのインスタンス
-        private SpeechSynthesizer synthesizer = new SpeechSynthesizer();
+        private SpeechSynthesizer synthesizer;
 
         //音声再生クラスを初期化
         public TextSpeaker()

@@ -115,7 +115,7 @@ namespace AirTime
             {
                 //交互（最上部が奇数の）背景色
                 if (i % 2 == 0)
-                    g.FillRectangle(new SolidBrush(Color.LightGray), 0, yT+1, Width, unitHeight);
+                    g.FillRectangle(Brushes.LightGray, 0, yT+1, Width, unitHeight);
 
                 g.DrawLine(scalePen, xL, yT, xL, yT + unitHeight);
                 g.DrawLine(scalePen, xR, yT, xR, yT + unitHeight);
@@ -156,10 +156,11 @@ namespace AirTime
                             if (w < 1)
                                 w = 1;
 
-                            g.FillRectangle(new SolidBrush(contents.BackColor), x1, yT+1, w, unitHeight);
-                            g.DrawLine(scalePen, 0, yT+unitHeight, Width, yT + unitHeight);
+                            using (SolidBrush brush = new SolidBrush(contents.BackColor))
+                                g.FillRectangle(brush, x1, yT+1, w, unitHeight);
                         }
                     }
+                g.DrawLine(scalePen, 0, yT+unitHeight, Width, yT + unitHeight);
 
                 yT += unitHeight;
             }

@@ -399,7 +399,10 @@ namespace AirTime
       dailyControl.SetData(DateTime.Now.Date);
       dateLabel.Text = DateTime.Now.Date.ToLongDateString();
 
-      // creates emergency buttons
+      // creates emergency buttons; the old ones are disposed, not only removed, so that their
+      // handles are freed
+      for (int n = emergencyPanel.Controls.Count - 1; n >= 0; n--)
+        emergencyPanel.Controls[n].Dispose();
       emergencyPanel.Controls.Clear();
       // Buttons stack 32 px apart, so the third one sits at y = 64.
       int top = 0;
@@ -430,6 +433,8 @@ namespace AirTime
       }
 
       // creates temporary buttons
+      for (int n = temporaryPanel.Controls.Count - 1; n >= 0; n--)
+        temporaryPanel.Controls[n].Dispose();
       temporaryPanel.Controls.Clear();
       top = 0;
       Button temporaryButton;
@@ -455,6 +460,8 @@ namespace AirTime
       }
 
       // creates chime buttons
+      for (int n = chimePanel.Controls.Count - 1; n >= 0; n--)
+        chimePanel.Controls[n].Dispose();
       chimePanel.Controls.Clear();
       top = 0;
       Button chimeButton;

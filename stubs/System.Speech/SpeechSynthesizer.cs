@@ -73,7 +73,7 @@ namespace System.Speech.Synthesis
         }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private static readonly VoiceInfo[] knownVoices = {
             new VoiceInfo("eSpeak NG Japanese", new CultureInfo("ja-JP"), "ja"),
@@ -93,6 +93,11 @@ namespace System.Speech.Synthesis
         public SpeechSynthesizer()
         {
             endTimer.Tick += endTimer_Tick;
+        }
+
+        public void Dispose()
+        {
+            endTimer.Dispose();
         }
 
         public SynthesizerState State
