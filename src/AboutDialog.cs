@@ -33,8 +33,7 @@ namespace AirTime
             // The version number also encodes the build time. The third part counts days after
             // 2000/01/01, and the fourth counts two-second steps since midnight.
             versionTextBox.Text = Application.ProductVersion;
-            string str = Application.ProductVersion;
-            string[] version = str.Split(new char[] { '.' });
+            string[] version = Application.ProductVersion.Split(new char[] { '.' });
             DateTime dateTime = new DateTime(2000, 1, 1, 0, 0, 0);
             // For "4.0.100.3600", day 100 gives 2000/04/10, and 3600 × 2 s gives 02:00:00. A
             // version with fewer than four parts throws IndexOutOfRangeException here.

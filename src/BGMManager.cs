@@ -122,7 +122,7 @@ namespace AirTime {
 		}
 
 		private bool StartNextMusic() {
-			BGM bgm = null;
+			BGM bgm;
 
 			if (orderedBGM != null) {
 				bgm = orderedBGM;

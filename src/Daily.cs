@@ -240,7 +240,7 @@ namespace AirTime
 				// RemoveAt.
 				for(int index=0;index<taskList.Count;)
 				{
-					Task task=(Task)taskList[index];
+					Task task=taskList[index];
 					if(task.CompositionCode==selectedComposition.CompositionCode)
 					{
 						taskList.RemoveAt(index);

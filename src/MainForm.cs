@@ -84,7 +84,6 @@ namespace AirTime
 			StreamReader reader = new StreamReader(assembly.GetManifestResourceStream("AirTime.about.html"), Encoding.GetEncoding("shift-jis"));
 			string aboutHtml = reader.ReadToEnd();
 			reader.Close();
-			Path.Combine(Path.GetTempPath(), @"about.html");
 			File.WriteAllText(Path.Combine(Path.GetTempPath(), @"about.html"), aboutHtml, Encoding.GetEncoding("shift-jis"));
 			webBrowser.Navigate(new Uri(Path.Combine(Path.GetTempPath(), @"about.html")));
 

@@ -278,16 +278,14 @@ namespace AirTime
         {
             try
             {
-                WaveLib.AudioMixer.Mixer mixer = new Mixer((MixerType)MixerType.WaveIn);
-                MixerLines ML;
+                WaveLib.AudioMixer.Mixer mixer = new Mixer(MixerType.WaveIn);
 
                 foreach (MixerDetail d in mixer.Devices)
                 {
                     mixer.DeviceId = d.DeviceId;
-                    ML = mixer.UserLines;
-                    foreach (MixerLine l in ML)
+                    foreach (MixerLine l in mixer.UserLines)
                     {
-                        if ((int)l.ComponentType == (int)MIXERLINE_COMPONENTTYPE.SrcMicrophone)
+                        if (l.ComponentType == MIXERLINE_COMPONENTTYPE.SrcMicrophone)
                         {
                             l.Mute = mute;
                         }

@@ -500,7 +500,7 @@ namespace AirTime
       // raises the handler, which writes the setting back and starts or stops the music.
       if (MyApplication.Setting.SelectedBGM < bgmComboBox.Items.Count)
       {
-        bgmComboBox.SelectedIndex = (int)MyApplication.Setting.SelectedBGM;
+        bgmComboBox.SelectedIndex = MyApplication.Setting.SelectedBGM;
       }
       else
       {
