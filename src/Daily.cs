@@ -380,7 +380,7 @@ namespace AirTime
 				// be saved as a deviation. Undoing a delete falls back to 2 (moved) when the time
 				// still differs from the regular one, e.g. BeginTime 3600 and ModifiedTime 3900
 				// gives 2; otherwise it gives 0.
-				task.Modify = (task.Modify == 3 ? (task.BeginTime == task.ModifiedTime ? 0 : 2) : 3);
+				task.Modify = (task.Modify == ModifyState.Leave ? (task.BeginTime == task.ModifiedTime ? 0 : 2) : ModifyState.Leave);
 				this.m_ListView.SelectedItems[0].ImageIndex = task.Modify;
 			}
 			this.m_TimeChart.SetData(compositionList, taskList);
@@ -470,7 +470,7 @@ namespace AirTime
 						}
 					}
 					//移動と削除
-					if(modifyRec.Modify == 2 || modifyRec.Modify == 3)
+					if(modifyRec.Modify == 2 || modifyRec.Modify == ModifyState.Leave)
 					{
 						foreach(Task tempTask in this.taskList)
 						{
@@ -676,7 +676,7 @@ namespace AirTime
 					listViewItem.SubItems[3].Text = resultMessages[task.Result];
 					//実行中になったら実行中のItemオブジェクトが表示されるように
 					//ListViewをスクロールする
-					if(task.Result == 2)
+					if(task.Result == TaskStatus.Executing)
 					{
 						// The two calls bring into view two rows above and two rows below the
 						// running item, clamped to the first and last rows.
@@ -806,10 +806,10 @@ namespace AirTime
 				Task task = (Task)m_ListView.SelectedItems[0].Tag;
 				// A deleted broadcast cannot be edited until its delete is undone. Added
 				// broadcasts can change contents, while regular ones can only change time.
-				this.m_ModifyTaskMenuItem.Enabled = this.m_ModifyButton.Enabled = !(task.Modify == 3);
+				this.m_ModifyTaskMenuItem.Enabled = this.m_ModifyButton.Enabled = !(task.Modify == ModifyState.Leave);
 				this.m_DeleteTaskMenuItem.Enabled = this.m_DeleteButton.Enabled = true;
 				this.m_ModifyTaskMenuItem.Text = (task.Modify == 1 ? "番組を変更" : "放送時刻を変更");
-				this.m_DeleteTaskMenuItem.Text = (task.Modify == 3 ? "削除を取消す" : "番組を削除");
+				this.m_DeleteTaskMenuItem.Text = (task.Modify == ModifyState.Leave ? "削除を取消す" : "番組を削除");
 			}
 			else
 			{

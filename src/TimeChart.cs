@@ -140,7 +140,7 @@ namespace AirTime
                 int x1, w;
                 foreach (Task task in taskList)
                     //撤去じゃないかつ番組コードが一致する素材の色付きバー
-                    if (task.Modify != 3 &&
+                    if (task.Modify != ModifyState.Leave &&
                         task.CompositionCode == c)
                     {
                         contents = MyApplication.GetContents(task.ContentsCode);

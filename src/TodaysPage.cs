@@ -126,11 +126,11 @@ namespace AirTime
       // mode the BGM stays at its on-air level.
       if (sourceComboBox.SelectedIndex == 0)
       {
-        if (e.Task.Result == 2) // task processing start
+        if (e.Task.Result == TaskStatus.Executing) // task processing start
         {
           bgmManager.SetOnAir(true);
         }
-        if (e.Task.Result >= 4) // task processing finished
+        if (e.Task.Result >= TaskStatus.Abort) // task processing finished
         {
           bgmManager.SetOnAir(false);
 
