@@ -140,7 +140,7 @@ namespace AirTime
 			SetEntryButtonEnabled ();
 		}
 
-		private void startChimeComboBox_TextChanged (object sender, EventArgs e)
+		private void startChimeComboBox_SelectedIndexChanged (object sender, EventArgs e)
 		{
 			// A play button is usable only when a file is chosen. The chime handlers do not check
 			// nowSetting, so they also run during loads, and the time recalculation then returns
@@ -149,7 +149,7 @@ namespace AirTime
 			executeTimeChanged (this, EventArgs.Empty);
 		}
 
-		private void voiceComboBox_TextChanged (object sender, EventArgs e)
+		private void voiceComboBox_SelectedIndexChanged (object sender, EventArgs e)
 		{
 			SetEntryButtonEnabled ();
 			voiceButton.Enabled = (voiceComboBox.Text != "");
@@ -168,7 +168,7 @@ namespace AirTime
 			}
 		}
 
-		private void endChimeComboBox_TextChanged (object sender, EventArgs e)
+		private void endChimeComboBox_SelectedIndexChanged (object sender, EventArgs e)
 		{
 			endChimeButton.Enabled = (endChimeComboBox.Text != "");
 			executeTimeChanged (this, EventArgs.Empty);
@@ -1180,7 +1180,7 @@ namespace AirTime
 			endChimeComboBox.Name = "endChimeComboBox";
 			endChimeComboBox.Size = new Size (219, 23);
 			endChimeComboBox.TabIndex = 15;
-			endChimeComboBox.SelectedIndexChanged += new EventHandler (endChimeComboBox_TextChanged);
+			endChimeComboBox.SelectedIndexChanged += new EventHandler (endChimeComboBox_SelectedIndexChanged);
 			//
 			// endChimeLabel
 			//
@@ -1229,7 +1229,7 @@ namespace AirTime
 			voiceComboBox.Name = "voiceComboBox";
 			voiceComboBox.Size = new Size (219, 23);
 			voiceComboBox.TabIndex = 8;
-			voiceComboBox.SelectedIndexChanged += new EventHandler (voiceComboBox_TextChanged);
+			voiceComboBox.SelectedIndexChanged += new EventHandler (voiceComboBox_SelectedIndexChanged);
 			//
 			// startChimeComboBox
 			//
@@ -1244,7 +1244,7 @@ namespace AirTime
 			startChimeComboBox.Name = "startChimeComboBox";
 			startChimeComboBox.Size = new Size (219, 23);
 			startChimeComboBox.TabIndex = 1;
-			startChimeComboBox.SelectedIndexChanged += new EventHandler (startChimeComboBox_TextChanged);
+			startChimeComboBox.SelectedIndexChanged += new EventHandler (startChimeComboBox_SelectedIndexChanged);
 			//
 			// voiceLabel
 			//
