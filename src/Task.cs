@@ -1,12 +1,12 @@
 namespace AirTime
 {
     //お知らせを格納するクラス
+    /// <summary>
+    /// Plain data holder with no checks: every property reads and writes its field directly, so
+    /// callers must enforce any ranges for the dates, times, codes and priority.
+    /// </summary>
     public class Task
     {
-        /// <summary>
-        /// Plain data holder with no checks: every property reads and writes its field directly, so
-        /// callers must enforce any ranges for the dates, times, codes and priority.
-        /// </summary>
         int beginTime;            //開始日
         int compositionCode;      //分類
         int contentsCode;         //お知らせの種類
@@ -15,10 +15,6 @@ namespace AirTime
         int startTime;            //開始時刻
         int executeTime;          //所要時間
         int priority;             //優先度
-        /// <summary>
-        /// Each field is exposed through the property of the same name below, with nothing added on
-        /// get or set.
-        /// </summary>
         bool allowLate;           //多少の遅れを許可する
         int result;               //結果
 
